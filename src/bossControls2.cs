@@ -116,9 +116,7 @@ public class bossControls2 : MonoBehaviour {
 			gameObject.GetComponent<Animator>().enabled = true;
 			gameObject.GetComponent<BoxCollider2D>().enabled = true;
 			gameObject.GetComponent<CircleCollider2D>().enabled = false;
-			// This enables bossControls3, not this script, so after a pearl ends this object only
-			// starts moving again if it also carries bossControls3.
-			gameObject.GetComponent<bossControls3>().enabled = true;
+			gameObject.GetComponent<bossControls2>().enabled = true;
 			gameObject.GetComponent<ForceItem>().enabled = false;
 		}
 		if (PlayerControls.checkbom == true) {
