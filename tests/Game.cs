@@ -30,6 +30,9 @@ static class Game
         return output.ToString().Substring(from);
     }
 
+    /// <summary>All that the game has printed since it started.</summary>
+    public static string Printed => output.ToString();
+
     public static string Saved => File.ReadAllText(prefsPath);
 
     /// <summary>From the menu through map 1's level select into the level; the shop stays open.</summary>

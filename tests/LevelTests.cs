@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -76,5 +78,50 @@ public class MovingTests
         Game.Play(1, "k2=1 k4=0");
         Game.Run("touch 1130 225; wait 1");
         Assert.InRange(Game.Player.transform.position.y, -3.6f, -3.4f);
+    }
+}
+
+public class SpawningTests
+{
+    static int Count(string screen, string name) => screen.Split(name).Length - 1;
+
+    [Fact]
+    public void J9_EachKindComesUpToItsCapAndItemsFloatUpToTheDespawnZone()
+    {
+        Game.Play(5);
+        PlayerControls.bkhien = true;
+        bool warned = false, ca2Swam = false;
+        Vector3? ca2At = null;
+        string screen = "";
+        for (int second = 0; second < 42; second++)
+        {
+            screen = Game.Run("wait 1; show");
+            warned |= screen.Contains("warring(Clone)");
+            GameObject ca2 = GameObject.Find("ca2(Clone)");
+            if (ca2 != null && ca2At != null) ca2Swam |= !ca2.transform.position.Equals(ca2At.Value);
+            ca2At = ca2?.transform.position;
+        }
+        Assert.InRange(Count(screen, "ca1(Clone)"), 1, 15);
+        Assert.InRange(Count(screen, "ca2(Clone)"), 1, 5);
+        Assert.InRange(Count(screen, "ca3(Clone)"), 1, 4);
+        Assert.InRange(Count(screen, "cadien(Clone)"), 1, 2);
+        Assert.Equal(1, Count(screen, "camap(Clone)"));
+        Assert.Equal(0, spwanboss.demca0all);
+        Assert.True(warned);
+        Assert.Matches("(khien|cabang|rua|bom|oc|saodo|saovang|sua)\\(Clone\\)", Game.Printed);
+        GameObject shield = Game.Drop(Game.Item("khien"), 10f, 6f);
+        Game.Run("wait 2");
+        float top = shield.transform.position.y;
+        Game.Run("wait 1");
+        Assert.Equal(top, shield.transform.position.y);
+        Assert.InRange(top, 8f, 9f);
+        Assert.True(ca2Swam);
+        Assert.DoesNotContain("Exception", Game.Printed);
+
+        Game.Play(2);
+        Game.Run("wait 8");
+        Assert.True(spwanboss.demca0all > 0);
+        Assert.NotNull(GameObject.Find("fish111"));
+        Assert.Null(GameObject.Find("cadien(Clone)"));
     }
 }
