@@ -18,6 +18,7 @@ static class Game
         File.WriteAllText(prefsPath, prefs.Replace(' ', '\n'));
         Environment.SetEnvironmentVariable("PLAYERPREFS", prefsPath);
         output = new StringWriter();
+        UnityEngine.Random.InitState(7);
         Program.Start(output);
         return output.ToString();
     }

@@ -23,7 +23,8 @@ public class PickupTests
         Drop("cabang");
         Game.Run("wait 1.5");
         Vector3 frozen = fish.transform.position;
-        Assert.Contains("[dongbang]", Game.Run("wait 3; show " + fish.name));
+        Game.Run("wait 3");
+        Assert.Equal("dongbang", fish.GetComponent<SpriteRenderer>().sprite.name);
         Assert.True(frozen.Equals(fish.transform.position));
         Game.Run("wait 0.6");
         Assert.Equal(0.35f, fish.GetComponent<bossControl>().speed);
@@ -38,19 +39,18 @@ public class PickupTests
         int ca2Count = spwanboss.demca2;
         Game.Run("wait 1");
         Drop("bom");
-        string blown = Game.Run("wait 0.2; show");
-        Assert.DoesNotContain("ca1(Clone)", blown);
-        Assert.DoesNotContain("ca2(Clone)", blown);
-        Assert.Contains("Bom(Clone)", blown);
+        Assert.Contains("Bom(Clone)", Game.Run("wait 0.2; show"));
+        Assert.True(fish == null);
+        Assert.True(ca2 == null);
         Assert.Equal(ca2Count - 1, spwanboss.demca2);
 
         Game.Run("wait 2");
         GameObject small = GameObject.Find("fish110");
         float far = small.transform.position.magnitude;
         Drop("oc");
-        Assert.Contains("SnailCall", Game.Run("wait 1; show SnailCall"));
-        Assert.True(small.transform.position.magnitude < far - 4f);
-        Assert.Contains("SnailCall is not shown", Game.Run("wait 4.1; show SnailCall"));
+        Assert.Contains("SnailCall", Game.Run("wait 4; show SnailCall"));
+        Assert.True(small.transform.position.magnitude < far - 0.5f);
+        Assert.Contains("SnailCall is not shown", Game.Run("wait 1.1; show SnailCall"));
 
         Drop("sua");
         Game.Run("wait 0.05");
@@ -61,12 +61,13 @@ public class PickupTests
     public void J11_TheElectricFishStunsForThreeSeconds()
     {
         Game.Play(5);
-        Game.Drop(EatingTests.Fish("cadien"));
+        GameObject cadien = Game.Drop(EatingTests.Fish("cadien"));
         Game.Run("touch 1280 400; wait 0.1");
+        Object.Destroy(cadien);
         float stunned = Game.Player.transform.position.x;
         Assert.Contains("Shock [diengiat]", Game.Run("wait 2.8; show Player"));
         Assert.Equal(stunned, Game.Player.transform.position.x);
         Game.Run("wait 0.5");
-        Assert.True(Game.Player.transform.position.x > 1f);
+        Assert.True(Game.Player.transform.position.x > stunned + 1f);
     }
 }

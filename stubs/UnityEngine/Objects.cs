@@ -24,6 +24,17 @@ namespace UnityEngine
         /// <summary>Removes the object at the end of the frame in which t seconds of game time have passed.</summary>
         public static void Destroy(Object obj, float t = 0f) => Host.Destroy(obj, t);
 
+        /// <summary>A destroyed object equals null, as in the engine.</summary>
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aGone = a is null || a.destroyed, bGone = b is null || b.destroyed;
+            return aGone || bGone ? aGone && bGone : ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        public override bool Equals(object other) => ReferenceEquals(this, other);
+        public override int GetHashCode() => id;
+
         internal Object Copy()
         {
             Object copy = (Object)MemberwiseClone();
