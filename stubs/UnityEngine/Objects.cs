@@ -13,13 +13,9 @@ namespace UnityEngine
         string objectName;
         public virtual string name { get => objectName; set => objectName = value; }
 
-        /// <summary>Copies the original's object with its children and components into the scene.</summary>
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
-            GameObject copy = Host.Clone(source, position, rotation);
-            return original is GameObject ? copy as T : copy.GetComponent(original.GetType()) as T;
-        }
+        /// <summary>Copies the original object with its children and components into the scene.</summary>
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
+            Host.Clone((GameObject)(Object)original, position, rotation) as T;
 
         /// <summary>Removes the object at the end of the frame in which t seconds of game time have passed.</summary>
         public static void Destroy(Object obj, float t = 0f) => Host.Destroy(obj, t);
@@ -109,12 +105,6 @@ namespace UnityEngine
             return default;
         }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-
         /// <summary>The object itself first, then its active children in hierarchy order.</summary>
         public T[] GetComponentsInChildren<T>()
         {
@@ -154,7 +144,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
@@ -187,7 +176,7 @@ namespace UnityEngine
         public Quaternion rotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
 
-        public Transform parent => gameObject.parent?.transform;
+        internal Transform parent => gameObject.parent?.transform;
 
         public Vector3 position
         {
