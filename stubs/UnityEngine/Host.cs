@@ -12,13 +12,13 @@ namespace UnityEngine
 {
     public static class Host
     {
-        class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public int frame; }
+        class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public bool timed; public int frame; }
         class Pending { public MonoBehaviour owner; public MethodInfo method; public float wait; public float repeat; }
         class Doom { public Object target; public float wait; public int frame; }
 
         const float Epsilon = 1e-4f;
         /// <summary>Where the scripts' prints and errors go.</summary>
-        public static TextWriter Log = Console.Out;
+        internal static TextWriter Log = Console.Out;
         public static bool quit;
         internal static int loadedLevel;
         internal static bool building;
@@ -219,7 +219,8 @@ namespace UnityEngine
                 Report(e, routine.owner.GetType().Name + " coroutine");
                 return false;
             }
-            routine.wait = routine.body.Current is WaitForSeconds w ? w.seconds : 0f;
+            routine.timed = routine.body.Current is WaitForSeconds;
+            routine.wait = routine.timed ? ((WaitForSeconds)routine.body.Current).seconds : 0f;
             return true;
         }
 
@@ -228,7 +229,7 @@ namespace UnityEngine
             foreach (Routine routine in routines.ToArray())
             {
                 if (routine.owner.destroyed) { routines.Remove(routine); continue; }
-                if (routine.frame == frame) continue;
+                if (routine.frame == frame || routine.timed && Time.deltaTime <= 0f) continue;
                 routine.wait -= Time.deltaTime;
                 if (routine.wait > Epsilon) continue;
                 if (!Step(routine)) routines.Remove(routine);
@@ -238,8 +239,10 @@ namespace UnityEngine
         internal static void Invoke(MonoBehaviour owner, string name, float time, float repeat) =>
             calls.Add(new Pending { owner = owner, method = Method(owner.GetType(), name), wait = time, repeat = repeat });
 
+        /// <summary>Nothing falls due while time stands still.</summary>
         static void RunCalls()
         {
+            if (Time.deltaTime <= 0f) return;
             foreach (Pending call in calls.ToArray())
             {
                 if (call.owner.destroyed) { calls.Remove(call); continue; }
