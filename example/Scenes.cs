@@ -116,7 +116,6 @@ static class Scenes
 
         GameObject player = Sprite(Node("Player"), "player");
         player.tag = "Player";
-        player.transform.localScale = new Vector3(2.818192f, 2.818192f, 2.818192f);
         player.AddComponent<Animator>();
         player.AddComponent<CircleCollider2D>();
         PlayerControls fish = player.AddComponent<PlayerControls>();
@@ -153,17 +152,20 @@ static class Scenes
 
         spwanboss spawner = Node("FishSpawner").AddComponent<spwanboss>();
         bossControls0 ca0 = Fish<bossControls0>("ca0", 0.8f, true);
+        ca0.z = ca0.x2 = 0.8f;
         ca0.Bom = bom;
         ca0.ngoctrai1 = Art("ngoctrai1");
         ca0.dongbang = Art("dongbang");
         spawner.ca0 = ca0.gameObject;
         bossControl ca1 = Fish<bossControl>("ca1", 1f, true);
+        ca1.z = ca1.x2 = 1f;
         ca1.Bom = bom;
         ca1.ngoctrai = Art("ngoctrai");
         ca1.dongbang = Art("dongbang");
         ca1.gdiengiat = Sprite(Node("Shock", ca1.gameObject, 0, 0, false), "gdiengiat");
         spawner.ca1 = ca1.gameObject;
         bossControls2 ca2 = Fish<bossControls2>("ca2", 1.8f, true);
+        ca2.z = ca2.x2 = 1.8f;
         ca2.Bom = bom;
         ca2.ngoctrai1 = Art("ngoctrai1");
         ca2.set = Sprite(Node("set", ca2.gameObject, 0, 0, false), "set");
@@ -174,6 +176,7 @@ static class Scenes
         ca2.dongbang2 = Art("dongbang2");
         spawner.ca2 = ca2.gameObject;
         bossControls3 ca3 = Fish<bossControls3>("ca3", 2.6f, true);
+        ca3.z = ca3.x2 = 2.6f;
         ca3.Bom = bom;
         ca3.ngoctrai = Art("ngoctrai");
         ca3.set = Sprite(Node("set", ca3.gameObject, 0, 0, false), "set");
@@ -188,6 +191,7 @@ static class Scenes
         camap.warring = Sprite(Prefab("warring"), "warring");
         spawner.camap = camap.gameObject;
         cadienControls cadien = Fish<cadienControls>("cadien", 1.2f, false);
+        cadien.z = cadien.x2 = 1.2f;
         cadien.Bom = bom;
         cadien.dongbang = Art("dongbang");
         spawner.cadien = cadien.gameObject;
@@ -298,8 +302,6 @@ static class Scenes
         fish.AddComponent<Animator>();
         fish.AddComponent<BoxCollider2D>();
         T script = fish.AddComponent<T>();
-        typeof(T).GetField("z")?.SetValue(script, size);
-        typeof(T).GetField("x2")?.SetValue(script, size);
         if (pearl)
         {
             fish.AddComponent<CircleCollider2D>().enabled = false;
