@@ -104,7 +104,7 @@ namespace UnityEngine
         public static string Show(string name = null)
         {
             StringBuilder screen = new StringBuilder();
-            if (name == null) foreach (GameObject root in roots.ToArray()) Print(root, 0, screen);
+            if (name == null) foreach (GameObject root in roots) Print(root, 0, screen);
             else if (GameObject.Find(name) is GameObject found) Print(found, 0, screen);
             else screen.AppendLine(name + " is not shown");
             return screen.ToString();
@@ -130,7 +130,7 @@ namespace UnityEngine
                 screen.Append(string.Format(CultureInfo.InvariantCulture, " at ({0:0.00}, {1:0.00})", p.x, p.y));
             }
             screen.AppendLine();
-            foreach (GameObject child in go.children.ToArray()) Print(child, depth + 1, screen);
+            foreach (GameObject child in go.children) Print(child, depth + 1, screen);
         }
 
         internal static void AddRoot(GameObject go)
