@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public static class Program
 {
@@ -27,7 +28,7 @@ public static class Program
         Host.Begin();
     }
 
-    /// <summary>wait S, touch X Y, release, tilt X Y, key Escape, click NAME, show [NAME].</summary>
+    /// <summary>wait S, touch X Y, release, tilt X Y, key Escape, click NAME, slide NAME VALUE, show [NAME].</summary>
     public static void Execute(string line)
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -43,6 +44,11 @@ public static class Program
             case "key": Host.PressKey(Enum.Parse<KeyCode>(words[1])); break;
             case "click":
                 if (!Host.Click(words[1])) output.WriteLine(words[1] + " is not shown");
+                break;
+            case "slide":
+                Slider slider = GameObject.Find(words[1])?.GetComponent<Slider>();
+                if (slider == null) output.WriteLine(words[1] + " is not shown");
+                else slider.value = Math.Clamp(Number(words, 2), 0f, 1f);
                 break;
             case "show": output.Write(Host.Show(words.Length > 1 ? words[1] : null)); break;
             default: output.WriteLine("unknown command: " + line); break;

@@ -26,13 +26,15 @@ public class SettingsTests
     [Fact]
     public void J2_SettingsPickASchemeAndVolumesThatALevelUses()
     {
-        Game.Start("music=0.8");
+        Game.Start();
         Assert.Contains("Settings is not shown", Game.Run("wait 1.2; click Setting; wait 1.6; show Settings"));
         string controls = Game.Run("wait 0.2; show Settings");
         Assert.Contains("TabControls [conl1]", controls);
         Assert.Contains("Control4 [glide1]", controls);
-        string sound = Game.Run("click TabSound; show Settings");
-        Assert.Contains("MusicSlider", sound);
+        Assert.Contains("MusicSlider is not shown", Game.Run("slide MusicSlider 0.6"));
+        string sound = Game.Run("click TabSound; slide MusicSlider 0.6; slide SoundSlider 0.3; show Settings");
+        Assert.Contains("MusicSlider 0.60", sound);
+        Assert.Contains("SoundSlider 0.30", sound);
         Assert.DoesNotContain("Control1", sound);
         Assert.Contains("Help [Help]", Game.Run("click TabHelp; show Settings"));
         string picked = Game.Run("click TabControls; click Control1; wait 0.1; show Controls");
@@ -41,14 +43,14 @@ public class SettingsTests
         Assert.Contains("Settings is not shown", Game.Run("click Ok; show Settings"));
         Assert.Contains("k1=1", Game.Saved);
         Assert.Contains("k4=0", Game.Saved);
-        Assert.Contains("music=0.4", Game.Saved);
-        Assert.Contains("sound=1", Game.Saved);
+        Assert.Contains("music=0.3", Game.Saved);
+        Assert.Contains("sound=0.3", Game.Saved);
 
         Game.Run("click Play; wait 2; click Map1; wait 0.1; click Level1; wait 0.1");
         RectTransform stick = GameObject.Find("joystick1").GetComponent<RectTransform>();
         Assert.Equal(new Vector2(0, 0), stick.anchorMin);
         Assert.Equal(new Vector2(274, 316), stick.anchoredPosition);
-        Assert.Equal(0.4f, GameObject.Find("Canvas").GetComponent<AudioSource>().volume);
+        Assert.Equal(0.3f, GameObject.Find("Canvas").GetComponent<AudioSource>().volume);
 
         Game.Start("k3=1 k4=0");
         Game.Run("wait 1.2; click Play; wait 2; click Map1; wait 0.1; click Level1; wait 0.1");

@@ -120,6 +120,7 @@ namespace UnityEngine
                 if (image.sprite != null) screen.Append(" [").Append(image.sprite.name).Append(']');
                 if (image.fillAmount < 1f) screen.Append(" fill ").Append(image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture));
             }
+            if (go.GetComponent<Slider>() is Slider slider) screen.Append(' ').Append(slider.value.ToString("0.00", CultureInfo.InvariantCulture));
             if (go.GetComponent<SpriteRenderer>() is SpriteRenderer renderer && renderer.enabled && renderer.sprite != null)
                 screen.Append(" [").Append(renderer.sprite.name).Append(']');
             if (go.GetComponent<Animator>() is Animator animator && animator.enabled && animator.state != null)
