@@ -643,11 +643,11 @@ public class PlayerControls : MonoBehaviour
 			}
 		}
 
-		// Once the bar is full, timeeee accumulates while soundWin.Play is called each frame.
+		// Once the bar is full, soundWin plays once and timeeee accumulates.
 		// After 1 s the win panel opens and time freezes, which stops further accumulation.
 		if (fsuper >= 1) {
+			if (!pass) soundWin.Play ();
 			pass = true;
-			soundWin.Play ();
 			timeeee += Time.deltaTime;
 		}
 		if (pass && timeeee >= 1) {
@@ -719,8 +719,8 @@ public class PlayerControls : MonoBehaviour
 			gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 		}
 		// Visibility, the collider and speed come back only when neither the shock nor the hide
-		// timer is active.
-		if (!checkset && !checkdiengiat && !UIControls.checkpause) {
+		// timer is active, and the fish is not dead.
+		if (!checkset && !checkdiengiat && !UIControls.checkpause && !checkdie) {
 			moveSpeed = 7;
 			gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 			diengiat.SetActive (false);
@@ -938,7 +938,7 @@ public class PlayerControls : MonoBehaviour
 
 				timecb = 4;
 				imgcb.fillAmount=1;
-				if (cb != 10) {
+				if (cb != 9) {
 					Instantiate (effnew, transform.position, Quaternion.identity);
 				}
 				cb++;
@@ -1168,7 +1168,7 @@ public class PlayerControls : MonoBehaviour
 
 	IEnumerator mapsss ()
 	{
-		yield return new WaitForSeconds (0.2f);
+		yield return new WaitForSecondsRealtime (0.2f);
 		Application.LoadLevel ("MapsLevel");
 	}
 

@@ -91,7 +91,7 @@ public class StartControls : MonoBehaviour {
     void Start() {
         Time.timeScale = 1;
         // Both sliders default to 1 when nothing has been saved yet.
-        valueslider.value = PlayerPrefs.GetFloat("music",1f);
+        valueslider.value = PlayerPrefs.GetFloat("music",0.5f)*2;
         soundvalue.value = PlayerPrefs.GetFloat("sound", 1f);
         StartCoroutine(menu());
 
@@ -221,7 +221,7 @@ public class StartControls : MonoBehaviour {
         {
             eff.SetActive(true);
         }
-        if(demb==1)
+        if(demb==1&&checkPlay==true)
         {
             if (map2 == 0)
             {
@@ -232,7 +232,7 @@ public class StartControls : MonoBehaviour {
                 eff.SetActive(true);
             }
         }
-        if(demb==2)
+        if(demb==2&&checkPlay==true)
         {
             
             if (map3 == 0)
@@ -378,6 +378,7 @@ public class StartControls : MonoBehaviour {
     }
     public void Control(bool check)
     {
+        conl.GetComponent<Image>().sprite = conl1;
         Controls.SetActive(true);
         Sound.SetActive(false);
         Help.SetActive(false);

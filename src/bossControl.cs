@@ -54,12 +54,12 @@ public class bossControl : MonoBehaviour {
             speed = 0;
 
         }
-        if (PlayerControls.brua == false&& PlayerControls.dongbang == false&&checkdien==false)
+        if (PlayerControls.brua == false&& PlayerControls.dongbang == false&&checkdien==false&&checkdie==false)
         {
             GetComponent<Animator>().enabled = true;
             speed = 0.35f;
         }
-        if(PlayerControls.brua==true&& PlayerControls.dongbang == false && checkdien == false)
+        if(PlayerControls.brua==true&& PlayerControls.dongbang == false && checkdien == false && checkdie == false)
         {
             speed = 0.1f;
         }

@@ -54,12 +54,12 @@ public class bossControls0 : MonoBehaviour {
             speed = 0;
 
         }
-        if (PlayerControls.brua == false && PlayerControls.dongbang == false)
+        if (PlayerControls.brua == false && PlayerControls.dongbang == false && checkdie == false)
         {
             GetComponent<Animator>().enabled = true;
             speed = 0.3f;
         }
-        if (PlayerControls.brua == true && PlayerControls.dongbang == false)
+        if (PlayerControls.brua == true && PlayerControls.dongbang == false && checkdie == false)
         {
             speed = 0.1f;
         }
@@ -136,12 +136,12 @@ public class bossControls0 : MonoBehaviour {
         }
 		if(UIControls.bnamcham==false)
 		{
-			transform.Translate(vector * speed * Time.deltaTime);
+			if(checknc) transform.Translate(vector * speed * Time.deltaTime);
             checknc = false;
         }
 		if(UIControls.bnamcham==true)
 		{
-			if(tdx>4f||tdy>4)
+			if(checknc&&(tdx>4f||tdy>4))
 			{
 				transform.Translate(vector * speed * Time.deltaTime);
 			}

@@ -95,11 +95,11 @@ public class bossControls2 : MonoBehaviour {
 			speed = 0f;
 		}
 		// Speed is set again every frame from the power-up flags, so a speed set anywhere else
-		// only lasts while checkdien holds these branches off.
-		if (PlayerControls.brua == true && PlayerControls.dongbang == false && checkdien == false) {
+		// only lasts while checkdien or checkdie holds these branches off.
+		if (PlayerControls.brua == true && PlayerControls.dongbang == false && checkdien == false && checkdie == false) {
 			speed = 0.1f;
 		}
-		if (PlayerControls.brua == false && PlayerControls.dongbang == false && checkdien == false) {
+		if (PlayerControls.brua == false && PlayerControls.dongbang == false && checkdien == false && checkdie == false) {
 			gameObject.GetComponent<Animator>().enabled = true;
 			speed = 0.3f;
 		}
@@ -114,7 +114,8 @@ public class bossControls2 : MonoBehaviour {
 		}
 		if (UIControls.bcau == false && PlayerControls.dongbang == false) {
 			gameObject.GetComponent<Animator>().enabled = true;
-			gameObject.GetComponent<BoxCollider2D>().enabled = true;
+			// The box comes back from the pearl form only; a hit has turned it off for good.
+			if (gameObject.GetComponent<ForceItem>().enabled) gameObject.GetComponent<BoxCollider2D>().enabled = true;
 			gameObject.GetComponent<CircleCollider2D>().enabled = false;
 			gameObject.GetComponent<bossControls2>().enabled = true;
 			gameObject.GetComponent<ForceItem>().enabled = false;

@@ -93,12 +93,12 @@ public class bossControls3 : MonoBehaviour {
 			}
 			speed = 0f;
 		}
-		// Speed is reassigned every frame from the flags, so only the shock coroutine can hold a
-		// different speed, because checkdien blocks these branches.
-		if (PlayerControls.brua == true && PlayerControls.dongbang == false&& checkdien == false) {
+		// Speed is reassigned every frame from the flags, so only the shock coroutine and the death
+		// shrink can hold a different speed, because checkdien and checkdie block these branches.
+		if (PlayerControls.brua == true && PlayerControls.dongbang == false&& checkdien == false && checkdie == false) {
 			speed = 0.1f;
 		}
-		if (PlayerControls.brua == false && PlayerControls.dongbang == false && checkdien == false) {
+		if (PlayerControls.brua == false && PlayerControls.dongbang == false && checkdien == false && checkdie == false) {
 			gameObject.GetComponent<Animator>().enabled = true;
 			speed = 0.3f;
 		}
@@ -113,7 +113,8 @@ public class bossControls3 : MonoBehaviour {
 		}
 		if (UIControls.bcau == false && PlayerControls.dongbang == false) {
 			gameObject.GetComponent<Animator>().enabled = true;
-			gameObject.GetComponent<BoxCollider2D>().enabled = true;
+			// The box comes back from the pearl form only; a hit has turned it off for good.
+			if (gameObject.GetComponent<ForceItem>().enabled) gameObject.GetComponent<BoxCollider2D>().enabled = true;
 			gameObject.GetComponent<CircleCollider2D>().enabled = false;
 			// This re-enables this same script once the pearl and freeze both end, so a fish left
 			// by a pearl starts moving again.

@@ -27,7 +27,9 @@ public class EatingTests
         Assert.Contains("Player [player] playing Player2", Game.Run("show Player"));
 
         Game.Drop(Fish("ca3"));
-        Assert.Contains("PanelMiss is not shown", Game.Run("wait 0.3; show PanelMiss"));
+        string dying = Game.Run("wait 0.3; show PanelMiss; show Player");
+        Assert.Contains("PanelMiss is not shown", dying);
+        Assert.DoesNotContain("[player]", dying);
         string over = Game.Run("wait 0.3; show Canvas");
         Assert.Contains("PanelMiss [gameover]", over);
         Assert.Contains("Home2", over);
@@ -70,8 +72,12 @@ public class EatingTests
     [Fact]
     public void ASpareLifeHidesTheFishOnceAndTheShieldBlocks()
     {
-        Game.Play(1, "set=1");
+        Game.Play(1, "set=2");
         Game.Drop(Fish("ca2"));
+        Assert.Contains("Player playing Player", Game.Run("wait 0.1; show Player"));
+        Assert.Contains("set=1", Game.Saved);
+        Assert.Contains("Player [player]", Game.Run("wait 1; show Player"));
+        Game.Drop(Fish("ca3"));
         Assert.Contains("Player playing Player", Game.Run("wait 0.1; show Player"));
         Assert.Contains("set=0", Game.Saved);
         Assert.Contains("Player [player]", Game.Run("wait 1; show Player"));

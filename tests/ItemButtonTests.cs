@@ -57,6 +57,10 @@ public class PauseTests
         Assert.Contains("StartGame", Game.Run("click Ok; wait 0.5; touch 640 400; wait 0.1; release; click Pause; click Home; wait 0.1"));
         Game.Play(1);
         Assert.Contains("MapsLevel", Game.Run("key Escape; wait 0.3"));
+        Game.Enter(1);
+        Assert.Contains("MapsLevel", Game.Run("key Escape; wait 0.3"));
+        Game.Play(1);
+        Assert.Contains("MapsLevel", Game.Run("click Pause; key Escape; wait 0.3"));
     }
 }
 
@@ -70,6 +74,7 @@ public class MissionTests
         Assert.Contains("PanelMiss is not shown", Game.Run("wait 0.9; show PanelMiss"));
         string won = Game.Run("wait 0.2; show PanelMiss");
         Assert.Contains("PanelMiss [nextlevel]", won);
+        Assert.True(Game.Player.GetComponent<PlayerControls>().soundWin.time > 1f);
         Assert.Contains("NextLevel", won);
         Assert.Matches("Progress \"55/10\"\\s+Icon \\[nv0\\]\\s+Star \\[nv2\\]", won);
         Assert.Contains("level2=1", Game.Saved);

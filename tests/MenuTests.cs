@@ -52,6 +52,11 @@ public class SettingsTests
         Assert.Equal(new Vector2(274, 316), stick.anchoredPosition);
         Assert.Equal(0.3f, GameObject.Find("Canvas").GetComponent<AudioSource>().volume);
 
+        Game.Start(Game.Saved);
+        Assert.Contains("MusicSlider 0.60", Game.Run("wait 1.2; click Setting; wait 1.8; click TabSound; show MusicSlider"));
+        Game.Run("click Ok");
+        Assert.Contains("music=0.3", Game.Saved);
+
         Game.Start("k3=1 k4=0");
         Game.Run("wait 1.2; click Play; wait 2; click Map1; wait 0.1; click Level1; wait 0.1");
         Assert.Null(GameObject.Find("joystick1"));

@@ -48,7 +48,13 @@ public class PickupTests
         GameObject small = GameObject.Find("fish110");
         float far = small.transform.position.magnitude;
         Drop("oc");
-        Assert.Contains("SnailCall", Game.Run("wait 4; show SnailCall"));
+        Game.Run("wait 0.1");
+        Vector3 called = small.transform.position;
+        Assert.Contains("SnailCall", Game.Run("wait 0.5; show SnailCall"));
+        Vector3 nearer = small.transform.position;
+        Assert.Equal(called.magnitude - 2.5f, nearer.magnitude, 0.05f);
+        Assert.Equal(called.x / called.magnitude, nearer.x / nearer.magnitude, 0.01f);
+        Game.Run("wait 3.5");
         Assert.True(small.transform.position.magnitude < far - 0.5f);
         Assert.Contains("SnailCall is not shown", Game.Run("wait 1.1; show SnailCall"));
 

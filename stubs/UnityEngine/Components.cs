@@ -45,7 +45,10 @@ namespace UnityEngine
     {
         public float volume = 1f;
         public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
+        float playedAt;
+        /// <summary>Seconds played since Play, in real time; with no clip, nothing ends it but Stop.</summary>
+        public float time => isPlaying ? Time.realtimeSinceStartup - playedAt : 0f;
+        public void Play() { isPlaying = true; playedAt = Time.realtimeSinceStartup; }
         public void Stop() => isPlaying = false;
     }
 
@@ -57,7 +60,11 @@ namespace UnityEngine
         public bool IsAlive(bool withChildren) => Time.time - enabledAt < 1f;
     }
 
-    public class Collider2D : Behaviour { }
+    /// <summary>Turned off, it loses its contacts: turned on again where it overlaps, it enters anew.</summary>
+    public class Collider2D : Behaviour
+    {
+        internal override void Disabled() => Host.Separate(this);
+    }
 
     /// <summary>A circle of diameter 1, scaled by its object.</summary>
     public class CircleCollider2D : Collider2D { }
@@ -77,6 +84,13 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
+    /// <summary>A wait in real time, which runs on while timeScale is 0.</summary>
+    public class WaitForSecondsRealtime
+    {
+        internal readonly float seconds;
+        public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
+    }
+
     public class AsyncOperation
     {
         public bool isDone { get; internal set; }
@@ -87,6 +101,7 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
         public static float timeScale { get; set; } = 1f;
+        public static float realtimeSinceStartup { get; internal set; }
     }
 
     public static class Screen

@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public static class Host
     {
-        class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public bool timed; public int frame; }
+        class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public bool timed, realtime; public int frame; }
         class Pending { public MonoBehaviour owner; public MethodInfo method; public float wait; public float repeat; }
         class Doom { public Object target; public float wait; public int frame; }
 
@@ -41,7 +41,7 @@ namespace UnityEngine
             Unload();
             frame = 0;
             pendingLoad = -1;
-            Time.time = 0f;
+            Time.time = Time.realtimeSinceStartup = 0f;
             Time.timeScale = 1f;
             Input.touch = null;
             Input.pressed = Input.down = KeyCode.None;
@@ -77,6 +77,7 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = Time.timeScale / 60f;
             Time.time += Time.deltaTime;
+            Time.realtimeSinceStartup += 1f / 60f;
             Input.down = Input.pressed;
             Input.pressed = KeyCode.None;
 
@@ -221,7 +222,8 @@ namespace UnityEngine
                 return false;
             }
             routine.timed = routine.body.Current is WaitForSeconds;
-            routine.wait = routine.timed ? ((WaitForSeconds)routine.body.Current).seconds : 0f;
+            routine.realtime = routine.body.Current is WaitForSecondsRealtime;
+            routine.wait = routine.body.Current is WaitForSeconds scaled ? scaled.seconds : routine.body.Current is WaitForSecondsRealtime real ? real.seconds : 0f;
             return true;
         }
 
@@ -231,7 +233,7 @@ namespace UnityEngine
             {
                 if (routine.owner.destroyed) { routines.Remove(routine); continue; }
                 if (routine.frame == frame || routine.timed && Time.deltaTime <= 0f) continue;
-                routine.wait -= Time.deltaTime;
+                routine.wait -= routine.realtime ? 1f / 60f : Time.deltaTime;
                 if (routine.wait > Epsilon) continue;
                 if (!Step(routine)) routines.Remove(routine);
             }
@@ -365,6 +367,8 @@ namespace UnityEngine
                 Trigger(b.gameObject, a);
             }
         }
+
+        internal static void Separate(Collider2D collider) => touching.RemoveWhere(pair => pair.Item1 == collider.id || pair.Item2 == collider.id);
 
         static void Trigger(GameObject go, Collider2D other)
         {

@@ -155,7 +155,10 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        public bool enabled = true;
+        bool on = true;
+        public bool enabled { get => on; set { if (on && !value) Disabled(); on = value; } }
+
+        internal virtual void Disabled() { }
     }
 
     public class MonoBehaviour : Behaviour
