@@ -42,7 +42,7 @@ public class CamapControl : MonoBehaviour {
 		if(x>0){
 			xyz=new Vector3(6.8f,gameObject.transform.position.y,gameObject.transform.position.z);
 		}
-		GameObject Ob= Instantiate(warring,xyz,Quaternion.identity) as GameObject;
+		GameObject Ob= Instantiate(warring,xyz,Quaternion.identity);
 		Destroy(Ob,1.5f);
 	}
 	public void OnTriggerEnter2D (Collider2D coll) { 

@@ -1121,7 +1121,7 @@ public class PlayerControls : MonoBehaviour
 	IEnumerator effitems ()
 	{
 		yield return new WaitForSeconds (0);
-		var obj11 = (GameObject)Instantiate (effitem, transform.position, Quaternion.identity);
+		var obj11 = Instantiate (effitem, transform.position, Quaternion.identity);
 		yield return new WaitForSeconds (0.8f);
 		Destroy (obj11.gameObject);
 	}

@@ -27,7 +27,7 @@ public class spwanBossOc : MonoBehaviour {
 
 	public void Spwan0(){
 		if (demca0 <10) {
-			GameObject t =(GameObject)Instantiate(ca0,transform.position,Quaternion.identity);
+			GameObject t =Instantiate(ca0,transform.position,Quaternion.identity);
 			// This names the fish from the shared demca0all count, but this spawner never
 			// increases that count.
 			t.name = "fish11" + spwanboss.demca0all;

@@ -164,7 +164,7 @@ public class spwanboss : MonoBehaviour {
 		// is the running total.
 		if (demca0 <10 && demca0all < 100) {
 			demca0all++;
-			GameObject t =(GameObject)Instantiate(ca0,transform.position,Quaternion.identity);
+			GameObject t =Instantiate(ca0,transform.position,Quaternion.identity);
 			t.name = "fish11" + demca0all;
 			demca0++;
 		}
