@@ -53,7 +53,7 @@ public class PlayerControls : MonoBehaviour
 	/// </summary>
 	void Start ()
 	{		
-		timeeee=0;
+		endTimer=0;
 		imgcb.fillAmount=0;
 		sound.volume=PlayerPrefs.GetFloat("sound", 1);
 		soundCb.volume=PlayerPrefs.GetFloat("sound", 1);
@@ -103,7 +103,7 @@ public class PlayerControls : MonoBehaviour
 
 
 		checkfs = true;
-		cccccc = false;
+		countdownOver = false;
 		cctime = 20;
 		dongbang = false;
 		brua = false;
@@ -606,24 +606,24 @@ public class PlayerControls : MonoBehaviour
 			effnamcham1.SetActive (false);
 		}
 
-		// Starting needs exactly one touch, the 20-frame countdown (cccccc) to be over, and no
+		// Starting needs exactly one touch, the 20-frame countdown (countdownOver) to be over, and no
 		// pause. firstgame makes this run only once.
-		if (Input.touchCount==1 && !firstgame && cccccc &&!UIControls.checkpause ) {
+		if (Input.touchCount==1 && !firstgame && countdownOver &&!UIControls.checkpause ) {
 			PanelMiss.SetActive (false);
 			moveSpeed = 7;
 			Time.timeScale = 1;
 			firstgame = true;
 		}
 		// Back returns to the map either before play starts or during play once UIControls.bok is
-		// set. The 0.2 s wait in mapsss lets the loading panel show first.
+		// set. The 0.2 s wait in loadmaps lets the loading panel show first.
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			if (!UIControls.bok && !firstgame) {
 				loadingg.SetActive (true);
-				StartCoroutine (mapsss ());
+				StartCoroutine (loadmaps ());
 			}
 			if (UIControls.bok && firstgame) {
 				loadingg.SetActive (true);
-				StartCoroutine (mapsss ());
+				StartCoroutine (loadmaps ());
 			}
 		}
 		if (UIControls.bok && firstgame) {
@@ -639,18 +639,18 @@ public class PlayerControls : MonoBehaviour
 			cctime--;
 			if (cctime <= 0) {
 				cctime = 0;
-				cccccc = true;
+				countdownOver = true;
 			}
 		}
 
-		// Once the bar is full, soundWin plays once and timeeee accumulates.
+		// Once the bar is full, soundWin plays once and endTimer accumulates.
 		// After 1 s the win panel opens and time freezes, which stops further accumulation.
 		if (fsuper >= 1) {
 			if (!pass) soundWin.Play ();
 			pass = true;
-			timeeee += Time.deltaTime;
+			endTimer += Time.deltaTime;
 		}
-		if (pass && timeeee >= 1) {
+		if (pass && endTimer >= 1) {
 			
 			btnext.SetActive (true);
 			bthome1.SetActive (true);
@@ -662,7 +662,7 @@ public class PlayerControls : MonoBehaviour
 			bgpanel.sprite = nextlevel;
 			PanelMiss.SetActive (true);
 			Time.timeScale = 0;
-			timeeee = 0;
+			endTimer = 0;
 		}
 
 		namcham = transform.position;
@@ -674,12 +674,12 @@ public class PlayerControls : MonoBehaviour
 		}
 
 
-		// Death waits 0.5 s of timeeee before the game-over panel, giving the death effect time to
+		// Death waits 0.5 s of endTimer before the game-over panel, giving the death effect time to
 		// play.
 		if (checkdie) {
 			moveSpeed = 0;
 			overgame = true;
-			timeeee += Time.deltaTime;
+			endTimer += Time.deltaTime;
 		}
 		// Pause forces speed 0, but later blocks in this frame can set it back to 7.
 		if (UIControls.checkpause) {
@@ -690,7 +690,7 @@ public class PlayerControls : MonoBehaviour
 		}
 		// Destroying this object ends all its coroutines and its Update, so the panel and the
 		// frozen timescale are the final state.
-		if (overgame  && timeeee >= 0.5f) {
+		if (overgame  && endTimer >= 0.5f) {
 			Time.timeScale = 0;
 			bgpanel.sprite = gameover;
 			MyAdvertisement.ShowFullNormal ();
@@ -827,10 +827,10 @@ public class PlayerControls : MonoBehaviour
 	
 //điều khiển cầm nghiêng
 		if(UIControls.k3 == 1)
-		{	spedd = moveSpeed / 10f;
+		{	tiltSpeed = moveSpeed / 10f;
 			// Tilt: the accelerometer times moveSpeed/10 is applied as units per frame.
-			ax = Input.acceleration.x * spedd;
-			ay = Input.acceleration.y * spedd;
+			ax = Input.acceleration.x * tiltSpeed;
+			ay = Input.acceleration.y * tiltSpeed;
 			transform.Translate(ax,ay,0);
 
 		}
@@ -843,8 +843,8 @@ public class PlayerControls : MonoBehaviour
 				// 7.5]. A touch at mid-screen gives (0, 0).
 				float posx = -12.5f + 25 * touch.position.x / Screen.width;
 				float posy = -7.5f + 15 * touch.position.y / Screen.height;
-				Vector3 kk = new Vector3 (posx, posy, 0);
-				gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position, kk, moveSpeed * Time.deltaTime);
+				Vector3 target = new Vector3 (posx, posy, 0);
+				gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position, target, moveSpeed * Time.deltaTime);
 			}
 		}
 		// dòng điều khiển joystick
@@ -1121,9 +1121,9 @@ public class PlayerControls : MonoBehaviour
 	IEnumerator effitems ()
 	{
 		yield return new WaitForSeconds (0);
-		var obj11 = Instantiate (effitem, transform.position, Quaternion.identity);
+		var effect = Instantiate (effitem, transform.position, Quaternion.identity);
 		yield return new WaitForSeconds (0.8f);
-		Destroy (obj11.gameObject);
+		Destroy (effect);
 	}
 
 	IEnumerator rua ()
@@ -1166,7 +1166,7 @@ public class PlayerControls : MonoBehaviour
 		checkset = false;
 	}
 
-	IEnumerator mapsss ()
+	IEnumerator loadmaps ()
 	{
 		yield return new WaitForSecondsRealtime (0.2f);
 		Application.LoadLevel ("MapsLevel");
@@ -1284,7 +1284,7 @@ public class PlayerControls : MonoBehaviour
 	public GameObject bthome2;
 
 	private bool firstgame = false;
-	private float spedd;
+	private float tiltSpeed;
 	private float ax;
 	private float ay;
 
@@ -1297,11 +1297,11 @@ public class PlayerControls : MonoBehaviour
 	public AudioSource soundBoom;
 	public GameObject loadingg;
 	public GameObject fristload;
-	private bool cccccc = false;
+	private bool countdownOver = false;
 	private float cctime=20;
 	
 	public GameObject effitem;
-	private float timeeee=0;
+	private float endTimer=0;
 
 	public GameObject effeat;
 	public GameObject effdieet;
