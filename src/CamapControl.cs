@@ -3,15 +3,15 @@ using UnityEngine;
 public class CamapControl : MonoBehaviour {
 	public GameObject set;
 	int n;
-	float speed=8f;bool check=false;GameObject cammmm;float x;Vector3 xyz;
+	float speed=8f;bool check=false;GameObject mainCamera;float x;Vector3 xyz;
 	public GameObject warring;
 	public int dem=0;
 	// Use this for initialization
 	void Start () {
-		cammmm=GameObject.Find("Main Camera");
+		mainCamera=GameObject.Find("Main Camera");
 	}
 	void Update () {
-		x= transform.position.x- cammmm.transform.position.x;
+		x= transform.position.x- mainCamera.transform.position.x;
 		// Shows the warning once, when within 40 units of the camera horizontally; dem blocks
 		// repeats.
 		if(Mathf.Abs(x)<=40 && dem<1){	
@@ -42,8 +42,8 @@ public class CamapControl : MonoBehaviour {
 		if(x>0){
 			xyz=new Vector3(6.8f,gameObject.transform.position.y,gameObject.transform.position.z);
 		}
-		GameObject Ob= Instantiate(warring,xyz,Quaternion.identity);
-		Destroy(Ob,1.5f);
+		GameObject warningSign= Instantiate(warring,xyz,Quaternion.identity);
+		Destroy(warningSign,1.5f);
 	}
 	public void OnTriggerEnter2D (Collider2D coll) { 
 		if (coll.gameObject.tag=="Player" && UIControls.bset==true) { 
