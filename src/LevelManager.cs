@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class LevelManager : MonoBehaviour {
 
 	public GameObject loadingObject;
-	private AsyncOperation asynTask;
+	private AsyncOperation asyncTask;
 	public GameObject[] allButton;
 	private float width=1280f,height=800f;
 	public GameObject lv1,lv2,lv3;
@@ -30,7 +30,7 @@ public class LevelManager : MonoBehaviour {
 		if (StartControls.intmap==3){
 			lv3.transform.position=lv1.transform.position;
 		}
-		OpenClock ();
+		OpenLock ();
 	}
 
 	// Update is called once per frame
@@ -38,7 +38,7 @@ public class LevelManager : MonoBehaviour {
 		
 	}
 
-	void OpenClock(){
+	void OpenLock(){
 		List<LevelComplete> levelCompletes = FileManager.GetAllLevelComplete ();
 		// Entry i drives allButton[i], so allButton needs at least as many entries as saved
 		// levels.
@@ -73,11 +73,11 @@ public class LevelManager : MonoBehaviour {
 		}
 	}
 
-	private IEnumerator Loading(string nameScense)
+	private IEnumerator Loading(string sceneName)
 	{
-		asynTask = Application.LoadLevelAsync(nameScense);
+		asyncTask = Application.LoadLevelAsync(sceneName);
 		// loadingObject stays shown until the new scene replaces this one.
-		while(!asynTask.isDone)
+		while(!asyncTask.isDone)
 		{
 			loadingObject.SetActive(true);
 			yield return null;
